@@ -113,24 +113,7 @@ namespace OpenChannelFlow
                 {
                     string strProfile = new StreamReader(strProfileName).ReadToEnd();
 
-                    SortedList<double, double> listProfile = new SortedList<double, double>();
-                    string[] strLines = strProfile.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
-                    foreach (string strLine in strLines)
-                    {
-                        string[] xy = strLine.Split(new string[] { "\t", " ", ";", "," }, StringSplitOptions.RemoveEmptyEntries);
-                        if (xy.Length == 2)
-                        {
-                            double fX, fY;
-                            bool bOk = true;
-                            bOk = double.TryParse(xy[0], out fX) ? bOk : false;
-                            bOk = double.TryParse(xy[1], out fY) ? bOk : false;
-                            if (bOk)
-                            {
-                                if (!listProfile.ContainsKey(fX))
-                                    listProfile.Add(fX, fY);
-                            }
-                        }
-                    }
+                    SortedList<double, double> listProfile = ParseProfile(strProfile);
 
                     if (listProfile.Count > 1)
                     {
@@ -151,12 +134,40 @@ namespace OpenChannelFlow
             }
             else
             {
-                FreeConsole();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    FreeConsole();
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new Form1());
             }
+        }
+
+        /// <summary>
+        /// Profile text, one "x H" pair a line, to profile points
+        /// </summary>
+        public static SortedList<double, double> ParseProfile(string strProfile)
+        {
+            SortedList<double, double> listProfile = new SortedList<double, double>();
+            string[] strLines = strProfile.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            foreach (string strLine in strLines)
+            {
+                string[] xy = strLine.Split(new string[] { "\t", " ", ";", "," }, StringSplitOptions.RemoveEmptyEntries);
+                if (xy.Length == 2)
+                {
+                    double fX, fY;
+                    bool bOk = true;
+                    bOk = double.TryParse(xy[0], out fX) ? bOk : false;
+                    bOk = double.TryParse(xy[1], out fY) ? bOk : false;
+                    if (bOk)
+                    {
+                        if (!listProfile.ContainsKey(fX))
+                            listProfile.Add(fX, fY);
+                    }
+                }
+            }
+
+            return listProfile;
         }
     }
 }
