@@ -37,8 +37,8 @@ namespace OpenChannelFlow
             fPorosity = 1;
             fH = 0;
             fQ = 0;
-            fN = 0.035f;
-            fS = 0.0021f;
+            fN = 0.035;
+            fS = 0.0021;
         }
 
         static bool DoubleEqual(double a, double b, double e)
@@ -57,6 +57,8 @@ namespace OpenChannelFlow
         {
             double e = fEps;
             if (!DoubleEqual(fPorosity, other.fPorosity, e) ||
+                bPorosityHeightEnable != other.bPorosityHeightEnable ||
+                !DoubleEqual(fPorosityHeight, other.fPorosityHeight, e) ||
                 !DoubleEqual(fH, other.fH, e) ||
                 !DoubleEqual(fQ, other.fQ, e) ||
                 !DoubleEqual(fN, other.fN, e) ||

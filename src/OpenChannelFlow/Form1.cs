@@ -1,14 +1,181 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using OpenChannelFlow.Properties;
 
 namespace OpenChannelFlow
 {
     public partial class Form1 : Form
     {
+        Project project = new Project();
+
         public Form1()
         {
             InitializeComponent();
+
+            if (!Settings.Default.FirstRun)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Location = Settings.Default.Pos;
+                Size = Settings.Default.Size;
+                WindowState = Settings.Default.State;
+            }
+
+            project = project.Load(Settings.Default.LastOpenProj) ?? project;
+            UpdateControls();
+        }
+
+        /// <summary>
+        /// Shows the current project in the controls
+        /// </summary>
+        void UpdateControls()
+        {
+            Flow flow = project.flow;
+            Text = "OpenChannelFlow - " + project.strName;
+            if (project.strPath != "")
+                Settings.Default.LastOpenProj = project.strPath;
+
+            textBoxQ.Text = flow.fQ.ToString();
+            textBoxN.Text = flow.fN.ToString();
+            textBoxS.Text = flow.fS.ToString();
+            textBoxPorosity.Text = flow.fPorosity.ToString();
+            checkBoxPorosityHeight.Checked = flow.bPorosityHeightEnable;
+            textBoxPorosityHeight.Text = flow.fPorosityHeight.ToString();
+            textBoxPorosityHeight.Enabled = flow.bPorosityHeightEnable;
+            labelProfile.Text = flow.strProfileName + " (" + flow.listProfile.Count + " points)";
+            labelH.Text = "H = " + flow.fH;
+
+            listViewFlowChart.Items.Clear();
+            foreach (KeyValuePair<double, double> point in flow.listFlowChart)
+                listViewFlowChart.Items.Add(new ListViewItem(new string[] { point.Key.ToString("0.###"), point.Value.ToString("0.###") }));
+        }
+
+        private void newToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!project.SavePrompt())
+                return;
+
+            project = new Project();
+            UpdateControls();
+        }
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!project.SavePrompt())
+                return;
+
+            project = project.Load() ?? project;
+            UpdateControls();
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            project.Save();
+            UpdateControls();
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            project.SaveAs();
+            UpdateControls();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!project.SavePrompt())
+            {
+                e.Cancel = true;
+                return;
+            }
+
+            if (project.strPath != "")
+                Settings.Default.LastOpenProj = project.strPath;
+            Settings.Default.Pos = Location;
+            Settings.Default.Size = Size;
+            Settings.Default.State = WindowState;
+            Settings.Default.FirstRun = false;
+            Settings.Default.Save();
+        }
+
+        private void textBoxValue_TextChanged(object sender, EventArgs e)
+        {
+            TextBox textBox = (TextBox)sender;
+            double fValue;
+            bool bOk = double.TryParse(textBox.Text, out fValue);
+            errorProvider.SetError(textBox, bOk ? "" : "Not a number");
+            if (!bOk)
+                return;
+
+            Flow flow = project.flow;
+            if (textBox == textBoxQ)
+                flow.fQ = fValue;
+            else if (textBox == textBoxN)
+                flow.fN = fValue;
+            else if (textBox == textBoxS)
+                flow.fS = fValue;
+            else if (textBox == textBoxPorosity)
+                flow.fPorosity = fValue;
+            else
+                flow.fPorosityHeight = fValue;
+        }
+
+        private void checkBoxPorosityHeight_CheckedChanged(object sender, EventArgs e)
+        {
+            project.flow.bPorosityHeightEnable = checkBoxPorosityHeight.Checked;
+            textBoxPorosityHeight.Enabled = checkBoxPorosityHeight.Checked;
+        }
+
+        private void buttonProfile_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                project.flow.listProfile = Program.ParseProfile(File.ReadAllText(ofd.FileName));
+                project.flow.strProfileName = Path.GetFileName(ofd.FileName);
+                UpdateControls();
+            }
+        }
+
+        private void buttonCalculate_Click(object sender, EventArgs e)
+        {
+            Flow flow = project.flow;
+            foreach (TextBox textBox in new TextBox[] { textBoxQ, textBoxN, textBoxS, textBoxPorosity, textBoxPorosityHeight })
+            {
+                if (errorProvider.GetError(textBox) != "")
+                {
+                    MessageBox.Show("Error: value error " + textBox.Text);
+                    return;
+                }
+            }
+
+            if (flow.listProfile.Count < 2)
+            {
+                MessageBox.Show("Error: profile is too short");
+                return;
+            }
+
+            if (flow.fQ == 0)
+            {
+                MessageBox.Show("Error: no Q");
+                return;
+            }
+
+            double fHmin = flow.listProfile.Values.Min();
+            double fHmax = flow.listProfile.Values.Max();
+            double fPorosityHeight = flow.bPorosityHeightEnable ? flow.fPorosityHeight : -1;
+            flow.fH = FindQ(flow.listProfile, flow.fQ, fHmin, fHmax, flow.fN, flow.fS, 0.001, flow.fPorosity, fPorosityHeight);
+
+            flow.listFlowChart.Clear();
+            for (int i = 0; i <= 20; ++i)
+            {
+                double fH = fHmin + (fHmax - fHmin) * i / 20;
+                flow.listFlowChart[fH] = FlowQ(flow.listProfile, fH, flow.fN, flow.fS, flow.fPorosity, fPorosityHeight);
+            }
+
+            UpdateControls();
         }
 
         /// <summary>
