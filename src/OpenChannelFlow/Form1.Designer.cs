@@ -185,6 +185,7 @@ namespace OpenChannelFlow
             // 
             // textBoxPorosityHeight
             // 
+            this.textBoxPorosityHeight.Enabled = false;
             this.textBoxPorosityHeight.Location = new System.Drawing.Point(110, 144);
             this.textBoxPorosityHeight.Name = "textBoxPorosityHeight";
             this.textBoxPorosityHeight.Size = new System.Drawing.Size(100, 20);

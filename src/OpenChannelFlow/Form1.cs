@@ -43,7 +43,6 @@ namespace OpenChannelFlow
             textBoxPorosity.Text = flow.fPorosity.ToString();
             checkBoxPorosityHeight.Checked = flow.bPorosityHeightEnable;
             textBoxPorosityHeight.Text = flow.fPorosityHeight.ToString();
-            textBoxPorosityHeight.Enabled = flow.bPorosityHeightEnable;
             labelProfile.Text = flow.strProfileName + " (" + flow.listProfile.Count + " points)";
             labelH.Text = "H = " + flow.fH;
 
