@@ -165,7 +165,7 @@ namespace OpenChannelFlow
             double fHmin = flow.listProfile.Values.Min();
             double fHmax = flow.listProfile.Values.Max();
             double fPorosityHeight = flow.bPorosityHeightEnable ? flow.fPorosityHeight : -1;
-            flow.fH = FindQ(flow.listProfile, flow.fQ, fHmin, fHmax, flow.fN, flow.fS, 0.001, flow.fPorosity, fPorosityHeight);
+            flow.fH = FindQ(flow.listProfile, flow.fQ, fHmin, fHmax, flow.fN, flow.fS, Flow.fEps, flow.fPorosity, fPorosityHeight);
 
             flow.listFlowChart.Clear();
             for (int i = 0; i <= 20; ++i)

@@ -120,7 +120,7 @@ namespace OpenChannelFlow
                         double fHmin = listProfile.Values.Min();
                         double fHmax = listProfile.Values.Max();
 
-                        Console.WriteLine(Form1.FindQ(listProfile, fQ, fHmin, fHmax, fN, fS, 0.001, fPorosity, bPorosityHeightEnable ? fPorosityHeight : -1));
+                        Console.WriteLine(Form1.FindQ(listProfile, fQ, fHmin, fHmax, fN, fS, Flow.fEps, fPorosity, bPorosityHeightEnable ? fPorosityHeight : -1));
                     }
                     else
                     {

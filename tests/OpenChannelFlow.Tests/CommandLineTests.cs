@@ -59,9 +59,9 @@ namespace OpenChannelFlow.Tests
         public void FindQAppliesPorosityBelowItsHeight()
         {
             SortedList<double, double> listProfile = new SortedList<double, double> { { 0, 2 }, { 2, 0 }, { 6, 0 }, { 8, 2 } };
-            Assert.Equal(1.4357, Form1.FindQ(listProfile, 10, 0, 2, 0.035, 0.0021, 0.001, 1, -1), 0.001);
-            Assert.Equal(1.7676, Form1.FindQ(listProfile, 10, 0, 2, 0.035, 0.0021, 0.001, 0.8, -1), 0.001);
-            Assert.Equal(1.5125, Form1.FindQ(listProfile, 10, 0, 2, 0.035, 0.0021, 0.001, 0.8, 0.5), 0.001);
+            Assert.Equal(1.4357, Form1.FindQ(listProfile, 10, 0, 2, 0.035, 0.0021, Flow.fEps, 1, -1), 0.001);
+            Assert.Equal(1.7676, Form1.FindQ(listProfile, 10, 0, 2, 0.035, 0.0021, Flow.fEps, 0.8, -1), 0.001);
+            Assert.Equal(1.5125, Form1.FindQ(listProfile, 10, 0, 2, 0.035, 0.0021, Flow.fEps, 0.8, 0.5), 0.001);
         }
     }
 }
